@@ -1,0 +1,75 @@
+using System;
+
+namespace TIC_TAC_TOE
+{
+    class Program
+    {
+        //Made a game of TIC_TAC_TOE feel free to play it with your friends
+        private static void Main(string[] args)
+        {
+
+            while (true)
+            {
+
+                // A fresh board and a fresh move list are built on every pass of the outer loop,
+                // so each new game starts empty.
+                var array = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
+                var array2 = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
+
+                // answerArray[i] == i+1 means square i+1 is still free. ValidateMove overwrites
+                // used squares with 10.
+                var answerArray = new int[9] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                var answerArray2 = new int[9] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+           
+                Console.WriteLine("");
+                Helpers.PrintArray(array);
+
+                var canContinue = true;
+                var O_Win = true;
+                // O always moves first. The result is checked after each move so the game stops as
+                // soon as a line is made.
+                do
+                {
+                    Helpers.MakeAMoveO(array, answerArray);
+                    O_Win = Helpers.CheckCompletion(array);
+
+                    // Leaving here skips X's move once O has won.
+                    if (!O_Win)
+                        break;
+                    
+                    Helpers.MakeAMoveX(array, answerArray);
+                     // The loop only ends on a win. There is no check for a full board, so once
+                     // all squares are used every prompt is rejected.
+                     canContinue = Helpers.CheckCompletion(array);
+
+                } while (canContinue == true);
+
+                Helpers.ChickenDinner();
+
+                Console.WriteLine("Do you want to go again?\n Any key if yes (except N)\n Key N if no");
+                var choice = Console.ReadLine();
+
+                // Only "n" or "N" ends the program. Any other input, including an empty line,
+                // starts a new game.
+                if (choice != null && (choice.ToString().ToLower() == "n"))
+                {
+
+                    Console.WriteLine("Thanks for playing!!!\n any key to quit");
+                    Console.ReadLine();
+                    return;
+                }
+                else
+                {
+                    // These assignments are overwritten at the top of the next pass, where new
+                    // arrays are created.
+                    array = Helpers.ResetArray(array2);
+                    answerArray = Helpers.ResetValidatorArray(answerArray2);
+
+                    Console.WriteLine("Excellent");
+                }
+
+            }
+
+        }
+    }
+}
