@@ -36,10 +36,16 @@ namespace TIC_TAC_TOE
                     // Leaving here skips X's move once O has won.
                     if (!O_Win)
                         break;
+
+                    // O's move has used the last free square with no line made: the game is a draw.
+                    if (Array.TrueForAll(answerArray, square => square == 10))
+                    {
+                        Console.WriteLine("\nIt's a draw!!!");
+                        break;
+                    }
                     
                     Helpers.MakeAMoveX(array, answerArray);
-                     // The loop only ends on a win. There is no check for a full board, so once
-                     // all squares are used every prompt is rejected.
+                     // The loop ends on a win, or above on a full board.
                      canContinue = Helpers.CheckCompletion(array);
 
                 } while (canContinue == true);

@@ -57,6 +57,16 @@ namespace TIC_TAC_TOE.Tests
         }
 
         [Fact]
+        public void FullBoardWithNoLineIsADraw()
+        {
+            var output = Play("1", "2", "3", "5", "4", "6", "8", "7", "9", "N", "");
+
+            Assert.InRange(output.IndexOf("It's a draw!!!"), 0, output.IndexOf("Do you want to go again?"));
+            Assert.DoesNotContain("WINS", output);
+            Assert.Contains("Thanks for playing!!!", output);
+        }
+
+        [Fact]
         public void BadMovesAskTheSamePlayerAgain()
         {
             var output = Play("abc", "0", "10", "1", "1", "4", "2", "5", "3", "N", "");
