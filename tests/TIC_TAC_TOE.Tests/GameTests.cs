@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.Linq;
-using TIC_TAC_TOE;
 using Xunit;
 
 namespace TIC_TAC_TOE.Tests
@@ -49,7 +48,7 @@ namespace TIC_TAC_TOE.Tests
             var output = Play("1", "7", "2", "5", "9", "3", "y", "1", "4", "2", "5", "3", "n", "");
 
             var again = output.IndexOf("Excellent");
-            Assert.True(again > output.IndexOf("\tX WINS"));
+            Assert.InRange(output.IndexOf("\tX WINS"), 0, again);
             Assert.Contains("\t1   |\t2   |\t3", output.Substring(again));
             Assert.DoesNotContain("This move cannot be used", output);
             Assert.Contains("\tO WINS", output.Substring(again));

@@ -1,4 +1,3 @@
-using TIC_TAC_TOE;
 using Xunit;
 
 namespace TIC_TAC_TOE.Tests
