@@ -57,7 +57,7 @@ namespace TIC_TAC_TOE
 
                 // Only "n" or "N" ends the program. Any other input, including an empty line,
                 // starts a new game.
-                if (choice != null && (choice.ToString().ToLower() == "n"))
+                if (choice != null && (choice.ToLower() == "n"))
                 {
 
                     Console.WriteLine("Thanks for playing!!!\n any key to quit");
