@@ -25,16 +25,16 @@ namespace TIC_TAC_TOE
                 Helpers.PrintArray(array);
 
                 var canContinue = true;
-                var O_Win = true;
+                var canContinueAfterO = true;
                 // O always moves first. The result is checked after each move so the game stops as
                 // soon as a line is made.
                 do
                 {
                     Helpers.MakeAMoveO(array, answerArray);
-                    O_Win = Helpers.CheckCompletion(array);
+                    canContinueAfterO = Helpers.CheckCompletion(array);
 
                     // Leaving here skips X's move once O has won.
-                    if (!O_Win)
+                    if (!canContinueAfterO)
                         break;
 
                     // O's move has used the last free square with no line made: the game is a draw.
