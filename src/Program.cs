@@ -13,16 +13,16 @@ namespace TIC_TAC_TOE
 
                 // A fresh board and a fresh move list are built on every pass of the outer loop,
                 // so each new game starts empty.
-                var array = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
-                var array2 = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
+                var board = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
+                var emptyBoard = new string[3, 3] { { "1", "2", "3" }, { "4", "5", "6" }, { "7", "8", "9" } };
 
                 // answerArray[i] == i+1 means square i+1 is still free. ValidateMove overwrites
                 // used squares with 10.
                 var answerArray = new int[9] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
-                var answerArray2 = new int[9] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                var emptyAnswerArray = new int[9] { 1, 2, 3, 4, 5, 6, 7, 8, 9 };
            
                 Console.WriteLine("");
-                Helpers.PrintArray(array);
+                Helpers.PrintArray(board);
 
                 var canContinue = true;
                 var canContinueAfterO = true;
@@ -30,8 +30,8 @@ namespace TIC_TAC_TOE
                 // soon as a line is made.
                 do
                 {
-                    Helpers.MakeAMoveO(array, answerArray);
-                    canContinueAfterO = Helpers.CheckCompletion(array);
+                    Helpers.MakeAMoveO(board, answerArray);
+                    canContinueAfterO = Helpers.CheckCompletion(board);
 
                     // Leaving here skips X's move once O has won.
                     if (!canContinueAfterO)
@@ -44,9 +44,9 @@ namespace TIC_TAC_TOE
                         break;
                     }
                     
-                    Helpers.MakeAMoveX(array, answerArray);
+                    Helpers.MakeAMoveX(board, answerArray);
                      // The loop ends on a win, or above on a full board.
-                     canContinue = Helpers.CheckCompletion(array);
+                     canContinue = Helpers.CheckCompletion(board);
 
                 } while (canContinue == true);
 
@@ -68,8 +68,8 @@ namespace TIC_TAC_TOE
                 {
                     // These assignments are overwritten at the top of the next pass, where new
                     // arrays are created.
-                    array = Helpers.ResetArray(array2);
-                    answerArray = Helpers.ResetValidatorArray(answerArray2);
+                    board = Helpers.ResetArray(emptyBoard);
+                    answerArray = Helpers.ResetValidatorArray(emptyAnswerArray);
 
                     Console.WriteLine("Excellent");
                 }
